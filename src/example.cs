@@ -1,0 +1,24 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+public class example : MonoBehaviour
+{
+	void OnGUI ()
+	{
+		if (GUI.Button (new Rect (215, 525, 450, 100), "SHOW VIDEO ADS")) {
+			if(GameObject.Find ("QualatraVideoAds")) 
+				GameObject.Find ("QualatraVideoAds").SendMessage ("QualatraShowVideoAd", gameObject);
+		}
+
+		if (GUI.Button (new Rect (215, 725, 450, 100), "SHOW VIDEO ADS when Time is arrived")) {
+			if(GameObject.Find ("QualatraVideoAds")) 
+				GameObject.Find ("QualatraVideoAds").SendMessage ("QualatraShowVideoAdTimed", gameObject);
+		}
+	}
+		
+	public void QualatraVideoAdFinished (bool videoPlayStatus) {
+		Debug.Log ("I'm Back. Video Played? " + videoPlayStatus);
+		SceneManager.LoadScene (2);
+	}
+
+}
