@@ -4,7 +4,7 @@ using System.Collections;
  Set the target to the instance you want the options applied to */
 public class DEMO_optionButton : MonoBehaviour 
 {
-enum ObjectList
+public enum ObjectList
 {
 dollarBills3D,
 dollarBillsIcon,
@@ -26,7 +26,7 @@ private string buttonState;
 private string onOff;
 public bool activeAtStartUp;
 public DEMO_lootGenerator target;
-ObjectList objectList;
+public ObjectList objectList;
 public float fadeTime = 0.25f;
 
 void Start () 

@@ -17,7 +17,7 @@ public class LookAtCamera : MonoBehaviour {
 		}
 		
 		//Start the object looking at the camera
-		transform.LookAt(Camera.main.transform);
+		transform.LookAt(theCamera.transform);
 	}
 	
 	
@@ -28,7 +28,7 @@ public class LookAtCamera : MonoBehaviour {
 		//If AlwaysLookAt is enabled, the object will always be looking at the camera
 		if(alwaysLookAt)
 		{
-			transform.LookAt(Camera.main.transform);
+			transform.LookAt(theCamera.transform);
 		}
 	}
 }
