@@ -42,7 +42,7 @@ namespace UnityEngine {
 		public int nameHash;
 	}
 
-	public class Animator : Behaviour {
+	public class Animator : Component {
 		Dictionary<string, bool> bools = new Dictionary<string, bool>();
 		string state = "";
 
@@ -65,7 +65,7 @@ namespace UnityEngine {
 		public void Stop () { isStopped = true; }
 	}
 
-	public class Camera : Behaviour {
+	public class Camera : Component {
 		// The camera on the object tagged MainCamera.
 		public static Camera main {
 			get {

@@ -90,10 +90,9 @@ namespace UnityEngine {
 		public override string ToString () { return string.Format("RGBA({0:F3}, {1:F3}, {2:F3}, {3:F3})", r, g, b, a); }
 	}
 
+	// Nothing is drawn, so the place is not kept.
 	public struct Rect {
-		public float x, y, width, height;
-
-		public Rect (float x, float y, float width, float height) { this.x = x; this.y = y; this.width = width; this.height = height; }
+		public Rect (float x, float y, float width, float height) { }
 	}
 
 	public static class Mathf {

@@ -108,10 +108,7 @@ namespace UnityEngine {
 		internal virtual Component Copy () { return (Component)MemberwiseClone(); }
 	}
 
-	public class Behaviour : Component {
-	}
-
-	public class MonoBehaviour : Behaviour {
+	public class MonoBehaviour : Component {
 		// Runs the first step at once, then one step a frame.
 		public void StartCoroutine (IEnumerator routine) {
 			if(routine.MoveNext())
