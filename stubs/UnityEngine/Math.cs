@@ -73,8 +73,6 @@ namespace UnityEngine {
 
 		public static Quaternion operator * (Quaternion a, Quaternion b) { return new Quaternion { num = a.num * b.num }; }
 		public static Vector3 operator * (Quaternion rotation, Vector3 point) { return Vector3.From(Num.Vector3.Transform(point.num, rotation.num)); }
-
-		public override string ToString () { return string.Format("({0:F2}, {1:F2}, {2:F2}, {3:F2})", num.X, num.Y, num.Z, num.W); }
 	}
 
 	public struct Color {
