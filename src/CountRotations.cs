@@ -16,7 +16,7 @@ public class CountRotations : MonoBehaviour {
 	public int nrOfRotationsX{
 		get{
 			
-			return ((int)(totalRotationY / 180));
+			return ((int)(totalRotationX / 360));
 		}
 	}
 	
@@ -34,7 +34,7 @@ public class CountRotations : MonoBehaviour {
 	
 	public void Init()
 	{
-		lastPointX = obj.transform.TransformDirection(Vector3.left);
+		lastPointX = obj.transform.TransformDirection(Vector3.up);
 		lastPointY = obj.transform.TransformDirection(Vector3.forward);
 		lastPointZ = obj.transform.TransformDirection(Vector3.up);
 
@@ -51,7 +51,7 @@ public class CountRotations : MonoBehaviour {
 		
 		if(obj != null)
 		{
-			Vector3 newPointX = obj.transform.TransformDirection(Vector3.left);
+			Vector3 newPointX = obj.transform.TransformDirection(Vector3.up);
 			newPointX.x = 0;
 			float rotX = Vector3.Angle(lastPointX, newPointX);
 			if ((Vector3.Cross(lastPointX, newPointX)).x < 0) { rotX *= -1; }

@@ -183,8 +183,7 @@ if(generateXPI == true)
 		tempArray.Add (lootItem);
 	}
 }
-	// With every flag off this becomes empty, and a pick in GenerateLoot then indexes out of range
-	// whenever a mount exists.
+	// With every flag off this becomes empty, and GenerateLoot then spawns nothing.
 	lootObjects = tempArray.ToArray();
 }	
 	
@@ -210,8 +209,8 @@ if(generateXPI == true)
 		//Spawn New
 		GameObject[] mounts = GameObject.FindGameObjectsWithTag("mount");
 		// Spawns one item per object tagged mount, at the mount's position but with this
-		// generator's rotation.
-		for(int counter = 0; counter < mounts.Length; counter++)
+		// generator's rotation, while there is loot to pick.
+		for(int counter = 0; counter < mounts.Length && lootObjects.Length > 0; counter++)
 		{
 		//Pick a random item
 		GameObject toSpawn = lootObjects[Random.Range(0, lootObjects.Length)];

@@ -23,7 +23,7 @@ public class LerpTransform : MonoBehaviour {
 		}
 		if (lerp) 
 		{	
-			this.transform.position = Vector3.Lerp (StartPosition, EndPosition, LerpSpeed * Time.deltaTime);
+			this.transform.position = Vector3.Lerp (this.transform.position, EndPosition, LerpSpeed * Time.deltaTime);
 		}
 	}
 }

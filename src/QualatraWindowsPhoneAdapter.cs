@@ -276,18 +276,21 @@ public class QualatraWindowsPhoneAdapter : MonoBehaviour
 			if(Input.GetKey(KeyCode.A))
 			{
 				Debug.Log("display ad"+real);
-				displayAdsEvent(this);
+				if(displayAdsEvent != null)
+					displayAdsEvent(this);
 			}
 			
 			if(Input.GetKey(KeyCode.Q))
 			{
 				Debug.Log("hide ad"+real+hideAdsEvent);
-				hideAdsEvent(this);
+				if(hideAdsEvent != null)
+					hideAdsEvent(this);
 			}
 			if(Input.GetKey(KeyCode.C))
 			{
 				Debug.Log("create ad"+real);
-				setIdEvent(this);
+				if(setIdEvent != null)
+					setIdEvent(this);
 			}
 			
 			if(Input.GetKey(KeyCode.UpArrow))

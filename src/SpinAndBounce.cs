@@ -9,14 +9,14 @@ public class SpinAndBounce : MonoBehaviour {
 	public float bounceSpeed = 3.0f; //How fast to move the gimmick up and down
 	
 	/// <summary>
-	/// Each frame moves sin(Time.time * bounceSpeed) * bounceAmount / 100, so 0.25 gives up to
-	/// 0.0025 units per frame, and total travel depends on frame rate.
+	/// Each frame moves by the change of sin(Time.time * bounceSpeed) * bounceAmount, so the object
+	/// bobs bounceAmount units up and down at any frame rate.
 	/// </summary>
 	void Update(){
 	    //Spin the object	
 		transform.Rotate(0, spinRate * Time.deltaTime, 0); 
 		
 		//Bounce the object
-		transform.Translate(0, Mathf.Sin(Time.time * bounceSpeed) * (bounceAmount/100f), 0);
+		transform.Translate(0, Mathf.Cos(Time.time * bounceSpeed) * bounceSpeed * bounceAmount * Time.deltaTime, 0);
 	}
 }

@@ -47,12 +47,20 @@ public class MotionTests : SceneTest {
 			Engine.PlayFrame();
 		}
 		Assert.Equal(0, counter.nrOfRotationsZ);
+
+		spinner.rotation = Quaternion.identity;
+		counter.Init();
+		for(int step = 0; step < 54; step++) {
+			spinner.Rotate(10, 0, 0);
+			Engine.PlayFrame();
+		}
+		Assert.Equal(1, counter.nrOfRotationsX);
 	}
 
 	[Fact]
 	public void LerpTransformFollowsItsEndTransform () {
 		LerpTransform mover = Make<LerpTransform>("Mover");
-		mover.StartPosition = new Vector3(0, 1, 0);
+		mover.transform.position = new Vector3(0, 1, 0);
 		mover.EndTransform = new GameObject("End").transform;
 		mover.EndTransform.position = new Vector3(10, 1, 0);
 		mover.LerpSpeed = 2;
@@ -60,6 +68,8 @@ public class MotionTests : SceneTest {
 		Engine.PlayFrame();
 		Assert.Equal(mover.EndTransform.position, mover.EndPosition);
 		AssertNear(new Vector3(2, 1, 0), mover.transform.position);
+		Engine.PlayFrame();
+		AssertNear(new Vector3(3.6f, 1, 0), mover.transform.position);
 	}
 
 	[Fact]
@@ -68,7 +78,7 @@ public class MotionTests : SceneTest {
 		gimmick.spinRate = 90;
 		Engine.PlayFrame();
 		AssertNear(Quaternion.Euler(0, 9, 0) * Vector3.forward, Forward(gimmick));
-		AssertNear(new Vector3(0, Mathf.Sin(0.1f * 3) * 0.0025f, 0), gimmick.transform.position);
+		AssertNear(new Vector3(0, (float)System.Math.Cos(0.1f * 3) * 3 * 0.25f * 0.1f, 0), gimmick.transform.position);
 	}
 
 	[Fact]

@@ -94,7 +94,7 @@ namespace UnityEngine {
 	}
 
 	public static class Mathf {
-		public static float Sin (float f) { return (float)System.Math.Sin(f); }
+		public static float Cos (float f) { return (float)System.Math.Cos(f); }
 		public static float Clamp01 (float value) { return System.Math.Clamp(value, 0f, 1f); }
 	}
 
