@@ -22,38 +22,33 @@ public class MotionTests : SceneTest {
 		AssertNear(new Vector3(0, 0, -1), Forward(sign));
 	}
 
+	static void Spin (Transform spinner, Vector3 stepAngles, int steps) {
+		for(int step = 0; step < steps; step++) {
+			spinner.Rotate(stepAngles.x, stepAngles.y, stepAngles.z);
+			Engine.PlayFrame();
+		}
+	}
+
 	[Fact]
 	public void CountRotationsCountsWholeTurnsBothWays () {
 		Transform spinner = new GameObject("Spinner").transform;
 		CountRotations counter = Make<CountRotations>("Counter");
 		counter.obj = spinner;
 		counter.Init();
-		for(int step = 0; step < 90; step++) {
-			spinner.Rotate(0, 10, 0);
-			Engine.PlayFrame();
-		}
+		Spin(spinner, new Vector3(0, 10, 0), 90);
 		Assert.Equal(2, counter.nrOfRotationsY);
 		Assert.Equal(0, counter.nrOfRotationsZ);
 
 		spinner.rotation = Quaternion.identity;
 		counter.Init();
-		for(int step = 0; step < 54; step++) {
-			spinner.Rotate(0, 0, 10);
-			Engine.PlayFrame();
-		}
+		Spin(spinner, new Vector3(0, 0, 10), 54);
 		Assert.Equal(1, counter.nrOfRotationsZ);
-		for(int step = 0; step < 54; step++) {
-			spinner.Rotate(0, 0, -10);
-			Engine.PlayFrame();
-		}
+		Spin(spinner, new Vector3(0, 0, -10), 54);
 		Assert.Equal(0, counter.nrOfRotationsZ);
 
 		spinner.rotation = Quaternion.identity;
 		counter.Init();
-		for(int step = 0; step < 54; step++) {
-			spinner.Rotate(10, 0, 0);
-			Engine.PlayFrame();
-		}
+		Spin(spinner, new Vector3(10, 0, 0), 54);
 		Assert.Equal(1, counter.nrOfRotationsX);
 	}
 
