@@ -216,7 +216,7 @@ if(generateXPI == true)
 		GameObject toSpawn = lootObjects[Random.Range(0, lootObjects.Length)];
 
 		//Spawn
-		GameObject newGameObject = Instantiate(toSpawn, mounts[counter].transform.position, transform.rotation) as GameObject;
+		Instantiate(toSpawn, mounts[counter].transform.position, transform.rotation);
 
 		}
 	}

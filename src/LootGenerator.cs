@@ -34,7 +34,7 @@ public class LootGenerator : MonoBehaviour {
 		GameObject toSpawn = lootObjects[Random.Range(0, lootObjects.Length)];
 		
 		//Spawns the object, this will spawn the object with the generator's rotation
-		GameObject newGameObject = (GameObject)Instantiate(toSpawn, transform.position, transform.rotation);
+		GameObject newGameObject = Instantiate(toSpawn, transform.position, transform.rotation);
 		
 		//Adds a force to the spawned object
 		if(addSpawnForce)
